@@ -94,4 +94,22 @@ namespace GalvoTor
         [JsonPropertyName("fancymenu_setups")]
         public List<FileEntry> FancymenuSetups { get; set; }
     }
+
+    public class ModEntry
+    {
+        [JsonPropertyName("name")]
+        public string Name { get; set; } = "";
+
+        [JsonPropertyName("url")]
+        public string Url { get; set; } = "";
+    }
+
+    public class FileEntry
+    {
+        [JsonPropertyName("path")]
+        public string Path { get; set; } = "";
+
+        [JsonPropertyName("url")]
+        public string Url { get; set; } = "";
+    }
 }
